@@ -146,6 +146,16 @@ class UISpriteMgr : MonoBehaviour
 
 	void Awake()
 	{
+		// 저장 데이터 로드 - GameData 보다 먼저
+		if (Application.platform == RuntimePlatform.IPhonePlayer)
+			Singleton<InitData_ios>.Instance.initData ();
+		else
+			Singleton<InitData_android>.Instance.initData ();
+
+		// 텐키 시작 팝업 광고, 충전소 포인트 조회
+		Singleton<UserData>.Instance.isLoadTnk = true;
+		TnkAd.Plugin.Instance.prepareInterstitialAd ("infinitestairs_popup", "tnkhandler_popup");
+		TnkAd.Plugin.Instance.queryPublishState ("tnkhandler_incentive");
 	}
 
 	// Use this for initialization
@@ -166,6 +176,16 @@ class UISpriteMgr : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
+		// 메인 화면의 뒤로 가기: 종료 광고, 없으면 종료 팝업
+		if (Input.GetKeyDown (KeyCode.Escape) && Singleton<GameData>.Instance.UIScene == GameData.UI_SCENE.UI_START) {
+			if (Singleton<UserData>.Instance.isLoadInterstitial) {
+				TnkAd.Plugin.Instance.showInterstitialAd ();
+			} else {
+				Singleton<GameData>.Instance.ChangeUI = true;
+				Singleton<GameData>.Instance.UIScene = GameData.UI_SCENE.UI_EXIT;
+			}
+		}
+
 		if (Singleton<GameData>.Instance.ChangeUI) {
 			GameData.UI_SCENE uiScene = Singleton<GameData>.Instance.UIScene;
 			AllSetActiveFalse();
@@ -522,7 +542,7 @@ class UISpriteMgr : MonoBehaviour
 		UserData.PetInfo petInfo = Singleton<UserData>.Instance.getPetInfo(Singleton<UserData>.Instance.selectedPetID);
 		int petCount = petInfo.count;
 		Singleton<UserData>.Instance.updatePetCount(Singleton<UserData>.Instance.selectedPetID, petCount + Singleton<GameData>.Instance.Score);
-		Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_GAME_COUNT] += 1;
+		Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_SPECIAL] += 1;
 		Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.CONDITION, Singleton<SaveData>.Instance.getDictionaryToString(Singleton<UserData>.Instance.conditionDictionary));
 
 		UnLookCharacterShow();

@@ -12,8 +12,8 @@ public class PetMove : MonoBehaviour {
 		anim = GetComponent<tk2dSpriteAnimator>();
 		_aniIndex = 1;
 
-		if(Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_NONE) {
-			string strChar = Singleton<GameData>.Instance.PetPath[(int)Singleton<GameData>.Instance.SelectPet].aniIdle;
+		if(Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_EMPTY) {
+			string strChar = Singleton<GameData>.Instance.PetPath[Singleton<GameData>.Instance.SelectPet].aniIdle;
 			anim.Play(strChar);
 		}
 	}
@@ -24,7 +24,7 @@ public class PetMove : MonoBehaviour {
 		// 게임오버 상태일 경우 return
 		if(Singleton<GameData>.Instance.Failed) return;
 
-		if(Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_NONE) return;
+		if(Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY) return;
 
 		// 펫 종류가 카멜레온인경우 따로 처리
 		if(Singleton<GameData>.Instance.SelectPet == GameData.PET_ID.PET_CHAMELEON) {
@@ -57,9 +57,9 @@ public class PetMove : MonoBehaviour {
 		} else {
 
 			if(isWalking) {
-				anim.Play(Singleton<GameData>.Instance.PetPath[(int)Singleton<GameData>.Instance.SelectPet].aniRight);
+				anim.Play(Singleton<GameData>.Instance.PetPath[Singleton<GameData>.Instance.SelectPet].aniRight);
 			} else {
-				anim.Play(Singleton<GameData>.Instance.PetPath[(int)Singleton<GameData>.Instance.SelectPet].aniLeft);
+				anim.Play(Singleton<GameData>.Instance.PetPath[Singleton<GameData>.Instance.SelectPet].aniLeft);
 			}
 		}
 	}
@@ -71,7 +71,7 @@ public class PetMove : MonoBehaviour {
 	//////////////////////////////////////////////
 	public void setPosition(Vector3 pos, bool isTurn) {
 		
-		if(Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_NONE) return;
+		if(Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY) return;
 
 		// 캐릭터의 위치를 따라간다. (이동이 끝난 후 이동할 위치)
 		this.transform.localPosition = pos;

@@ -100,7 +100,7 @@ public class PlayerMove : MonoBehaviour
 		animEffectSpeed.AnimationCompleted = AnimationCompleted;
 		anim.AnimationCompleted = AnimationMoveCompleted;
 		anim.AnimationEventTriggered = AniEventTrigger;
-		anim.Play(Singleton<GameData>.Instance.CharacterPath[(int)Singleton<GameData>.Instance.SelectCharacter].aniIdle);
+		anim.Play(Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].aniIdle);
 	}
 
 	public void setActiveEffect(bool isActive) {
@@ -132,12 +132,12 @@ public class PlayerMove : MonoBehaviour
 		if(walking)
 		{
 			walking = false;
-			anim.Play(Singleton<GameData>.Instance.CharacterPath[(int)Singleton<GameData>.Instance.SelectCharacter].aniLeft);
+			anim.Play(Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].aniLeft);
 		}
 		else
 		{
 			walking = true;
-			anim.Play(Singleton<GameData>.Instance.CharacterPath[(int)Singleton<GameData>.Instance.SelectCharacter].aniRight);
+			anim.Play(Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].aniRight);
 		}
 	}
 	
@@ -178,7 +178,7 @@ public class PlayerMove : MonoBehaviour
 		if(fGuage <= 0)
 		{
 			Singleton<GameData>.Instance.Failed = true;
-			anim.Play(Singleton<GameData>.Instance.CharacterPath[(int)Singleton<GameData>.Instance.SelectCharacter].sprDrop);
+			anim.Play(Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].sprDrop);
 			StartCoroutine(IE_PlayerAniDropGuage(2f));
 		}
 	}
@@ -320,7 +320,7 @@ public class PlayerMove : MonoBehaviour
 	
 			Singleton<GameData>.Instance.StaircaseCount--;
 			Singleton<GameData>.Instance.timeModeCount++;	// 타임어택 카운트 추가
-			anim.Play(Singleton<GameData>.Instance.CharacterPath[(int)Singleton<GameData>.Instance.SelectCharacter].aniDrop);	
+			anim.Play(Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].aniDrop);	
 			StartCoroutine(IE_PlayerAni(2f));
 			GameObject.Find("Background").GetComponent<ScrollingMap>().speed = 0;
 		}
@@ -390,7 +390,7 @@ public class PlayerMove : MonoBehaviour
 	
 			Singleton<GameData>.Instance.StaircaseCount--;
 			Singleton<GameData>.Instance.timeModeCount++;	// 타임어택 카운트 추가
-			anim.Play(Singleton<GameData>.Instance.CharacterPath[(int)Singleton<GameData>.Instance.SelectCharacter].aniDrop);	
+			anim.Play(Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].aniDrop);	
 			StartCoroutine(IE_PlayerAni(2f));
 			GameObject.Find("Background").GetComponent<ScrollingMap>().speed = 0;
 		}

@@ -2041,7 +2041,7 @@ public class GameMgr : MonoBehaviour
 			{
 				Player.GetComponent<PlayerMove>().anim.Play(Singleton<GameData>.Instance.CharacterPath[charID].aniLock);
 				GameData.CharacterAniInfo info = Singleton<GameData>.Instance.CharacterPath[charID];
-				if(info.unlockType == GameData.UNLOCK_TYPE.DEFAULT)
+				if(info.unlockType == GameData.UNLOCK_TYPE.BEST)
 				{
 					GameObject.Find("select").GetComponent<UISprite>().spriteName = "ui_button_select_lock";
 				}
@@ -2062,7 +2062,7 @@ public class GameMgr : MonoBehaviour
 				bSelect = false;
 
 				// 구매할 캐릭터의 조건 익스큐션
-				if(info.unlockType == GameData.UNLOCK_TYPE.DEFAULT)
+				if(info.unlockType == GameData.UNLOCK_TYPE.BEST)
 				{
 					GameObject.Find("shopDown").GetComponent<UISprite>().spriteName = "ui_shop_down_best";
 					GameObject.Find("buy_total").GetComponent<UILabel>().text = Singleton<GameData>.Instance.CharacterPath[charID].BestCount.ToString();
@@ -2447,16 +2447,16 @@ public class GameMgr : MonoBehaviour
 			Debug.Log("NOW WEEK = " + strWeek);
 			Debug.Log("NOW DAY = " + nDay);
 			Debug.Log("NOW YEAR = " + nYear);
-			if(ud.lateDay < 0 || nYear >= ud.lateYear && nDay > ud.lateDay)
+			if(ud.lateDay < 0 || nYear > ud.lateYear || nYear == ud.lateYear && nDay > ud.lateDay)
 			{
-				ud.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_MAGICAN] = ud.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_MAGICAN] + 1;
+				ud.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_KUNGFU] = ud.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_KUNGFU] + 1;
 			}
 			
 			string week = "Saturday";
 			
-			if(nYear >= ud.lateYear && nDay > ud.lateDay && strWeek == week)
+			if((nYear > ud.lateYear || nYear == ud.lateYear && nDay > ud.lateDay) && strWeek == week)
 			{
-				ud.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_KUNGFU] = ud.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_KUNGFU] + 1;
+				ud.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_MAGICAN] = ud.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_MAGICAN] + 1;
 			}
 			
 			ud.lateDay = nDay;

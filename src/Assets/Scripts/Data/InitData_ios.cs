@@ -229,13 +229,13 @@ public class InitData_ios : Singleton<InitData_ios>
         // 1일 1번 1벌
         if (userData.lateDay < 0 || (nowYear > userData.lateYear) || ((nowYear == userData.lateYear) && (nowDay > userData.lateDay)))
         {
-            userData.conditionDictionary[GameData.CHAR_CONDITION.CHAR_CONDITION_CLOTHES]++;
+            userData.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_KUNGFU]++;
         }
         // 주말에 1벌
         String strHoliday = "Saturday";
         if (((nowYear > userData.lateYear) || ((nowYear == userData.lateYear) && (nowDay > userData.lateDay))) && (strNowWeek == strHoliday))
         {
-            userData.conditionDictionary[GameData.CHAR_CONDITION.CHAR_CONDITION_WEEKEND]++;
+            userData.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_MAGICAN]++;
         }
         userData.lateDay = nowDay;
         userData.lateWeek = strNowWeek;

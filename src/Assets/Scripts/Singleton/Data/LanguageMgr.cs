@@ -97,7 +97,7 @@ public class LanguageMgr : Singleton<LanguageMgr>
 					Singleton<UserData>.Instance.userLanguage = LanguageType;
 				 	break;
 		}
-		Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.SAVE_USER_LANGUAGE, Convert.ToInt32(LanguageType).ToString());
+		Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.LANGUAGE_TYPE, Convert.ToInt32(LanguageType).ToString());
 		Singleton<SaveData>.Instance.updateSaveData();
 	}
 		

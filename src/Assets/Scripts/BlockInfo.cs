@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public struct BlockInfo
+{
+	public bool turn;
+	public GameObject ojbBlock;
+}

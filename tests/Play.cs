@@ -1,0 +1,59 @@
+// Plays the game as the example does: its scene, its frame pump and the player's typed lines, each test with its own save folder.
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Play : IDisposable
+{
+	protected readonly string save = Path.Combine(Path.GetTempPath(), "stairs-test-" + Guid.NewGuid().ToString("N"));
+	protected Scene scene;
+	readonly StringWriter _output = new StringWriter();
+	readonly TextWriter _console = Console.Out;
+
+	protected Play()
+	{
+		Console.SetOut(_output);
+		Boot();
+	}
+
+	// Starts the game on this test's save, as the example does.
+	protected void Boot(bool ios = false)
+	{
+		Program.Start(save, ios);
+		scene = Scene.Build();
+		Runtime.Seconds(0.1f);
+	}
+
+	protected void Do(params string[] lines)
+	{
+		foreach (string line in lines) Assert.True(Program.Play(scene, line), line);
+	}
+
+	protected static string Label(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
+	protected static UISprite Sprite(string name) { return GameObject.Find(name).GetComponent<UISprite>(); }
+	protected bool Shown(string panel) { return scene.panels[panel].activeInHierarchy; }
+	protected string Output { get { return _output.ToString(); } }
+	protected static UserData User { get { return Singleton<UserData>.Instance; } }
+	protected static GameData Data { get { return Singleton<GameData>.Instance; } }
+
+	// Climbs one stair the right way: "up" or "turn" as the staircase shows it.
+	protected void Climb(int stairs)
+	{
+		for (int i = 0; i < stairs; i++)
+		{
+			bool turn = scene.StairsAhead(1) == "turn";
+			Do(turn == User.bSwap ? "onRightButtonTouch" : "onLeftButtonTouch");
+		}
+	}
+
+	public void Dispose()
+	{
+		Runtime.Clear();
+		Console.SetOut(_console);
+		if (Directory.Exists(save)) Directory.Delete(save, true);
+	}
+}
