@@ -379,17 +379,15 @@ public class Scene
 	// The stairs the player sees in front: "up" or "turn" for each.
 	public string StairsAhead(int count)
 	{
-		StageMgr stage = gameMgrObject.GetComponentInChildrenOf<StageMgr>();
+		StageMgr stage = Stage();
 		if (stage == null) return string.Empty;
 		int from = Singleton<GameData>.Instance.StaircaseCount;
 		return string.Join(" ", stage.listStageBlock.Skip(from).Take(count).Select(b => b.turn ? "turn" : "up"));
 	}
-}
 
-static class SceneExtensions
-{
-	public static T GetComponentInChildrenOf<T>(this GameObject go) where T : Component
+	// The stage GameMgr has laid now.
+	public StageMgr Stage()
 	{
-		return Runtime.SceneObjects().Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null && c.transform.parent == go.transform);
+		return Runtime.SceneObjects().Select(o => o.GetComponent<StageMgr>()).FirstOrDefault(c => c != null && c.transform.parent == gameMgrObject.transform);
 	}
 }

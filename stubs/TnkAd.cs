@@ -18,7 +18,7 @@ namespace TnkAd
 
 	public class Plugin
 	{
-		internal static Plugin _instance;
+		static Plugin _instance;
 		public static Plugin Instance { get { if (_instance == null) _instance = new Plugin(); return _instance; } }
 
 		public int publishState;

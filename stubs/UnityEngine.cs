@@ -543,8 +543,6 @@ namespace UnityEngine
 			Time.time = 0;
 			Time.timeScale = 1f;
 			PlayerPrefs.Forget();
-			TnkAd.Plugin._instance = null;
-			UnityEngine.Advertisements.Advertisement.ready = false;
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)

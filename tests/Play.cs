@@ -17,6 +17,9 @@ public abstract class Play : IDisposable
 	protected Play()
 	{
 		Console.SetOut(_output);
+		TnkAd.Plugin.Instance.publishState = 0;
+		TnkAd.Plugin.Instance.point = 0;
+		UnityEngine.Advertisements.Advertisement.ready = false;
 		Boot();
 	}
 
@@ -55,5 +58,24 @@ public abstract class Play : IDisposable
 		Runtime.Clear();
 		Console.SetOut(_console);
 		if (Directory.Exists(save)) Directory.Delete(save, true);
+	}
+}
+
+// The coupon server stand-in, started in the test process on a free port, with the game's HTTP client pointed at it.
+public sealed class Coupons : IDisposable
+{
+	readonly CouponServer _server;
+
+	public Coupons(params string[] coupons)
+	{
+		_server = new CouponServer(0, coupons);
+		_server.Start();
+		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + _server.Port);
+	}
+
+	public void Dispose()
+	{
+		_server.Stop();
+		Environment.SetEnvironmentVariable("http_proxy", null);
 	}
 }
