@@ -9,7 +9,6 @@ public class Scene
 {
 	public GameObject gameMgrObject;
 	public GameMgr gameMgr;
-	internal UISpriteMgr uiMgr;
 	public Dictionary<string, GameObject> panels = new Dictionary<string, GameObject>();
 
 	static GameObject Obj(string name, GameObject parent, params Type[] components)
@@ -320,7 +319,6 @@ public class Scene
 		ui.tutoLeft = accountLeft.gameObject; ui.tutoLeftBg = bgLeft; ui.turnButton = turnButton; ui.upButton = upButton;
 		ui.selectModeIcon = selectModeIcon;
 		ui.unityAdsPanel = unityAdsPanel;
-		uiMgr = ui;
 
 		// GameMgr: the buttons send their messages to it
 		gameMgrObject = Obj("GameMgr", null, typeof(AudioSource), typeof(GameMgr));

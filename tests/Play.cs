@@ -53,6 +53,15 @@ public abstract class Play : IDisposable
 		}
 	}
 
+	// A whole normal game: the climb, then the gauge runs out and the game-over screen shows.
+	protected void Game(int stairs)
+	{
+		Do("onPlayButtonTouch");
+		Climb(stairs);
+		Do("wait 10");
+		Assert.True(Shown("OverUI"));
+	}
+
 	public void Dispose()
 	{
 		Runtime.Clear();
