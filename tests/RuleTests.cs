@@ -13,6 +13,9 @@ public class StageMgrTest : Play
 	{
 		StageMgr stage = scene.Stage();
 		List<BlockInfo> blocks = stage.listStageBlock;
+		Assert.Equal(10, stage.listStage[0].listBlock.Count);
+		Assert.InRange(stage.listStage[0].listBlock[0], 3, 5);
+		Assert.InRange(stage.listStage[0].listBlock[1], 3, 9);
 		int block = 0;
 		for (int run = 0; run < stage.listStage[0].listBlock.Count; run++)
 		{
