@@ -13,7 +13,6 @@ namespace LitJson
 		JsonData(JToken token) { _token = token; }
 
 		public static implicit operator JsonData(string value) { return new JsonData(new JValue(value)); }
-		public static implicit operator JsonData(int value) { return new JsonData(new JValue(value)); }
 
 		public JsonData this[string key]
 		{

@@ -37,7 +37,6 @@ public class tk2dSpriteAnimator : MonoBehaviour
 	[NonSerialized] bool _playing;
 
 	public tk2dSpriteAnimationClip CurrentClip { get { return _clip; } }
-	public bool Playing { get { return _playing; } }
 
 	public void Play(string name)
 	{

@@ -8,7 +8,6 @@ namespace TnkAd
 	public class EventHandler : MonoBehaviour
 	{
 		public virtual void onLoad() { }
-		public virtual void onShow() { }
 		public virtual void onClose(int type) { }
 		public virtual void onFailure(int errCode) { }
 		public virtual void onReturnQueryPoint(int point) { }

@@ -14,7 +14,7 @@ namespace UnityEngine
 {
 	public enum Space { World, Self }
 	public enum RuntimePlatform { Android, IPhonePlayer }
-	public enum KeyCode { None, Escape, Return }
+	public enum KeyCode { Escape }
 
 	public struct Vector2
 	{
@@ -26,7 +26,6 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -191,7 +190,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
 	}
 
 	public class GameObject : Object
@@ -279,7 +277,6 @@ namespace UnityEngine
 		public AudioSource audio { get { return _gameObject.audio; } }
 		public override string name { get { return _gameObject.name; } set { _gameObject.name = value; } }
 		public T GetComponent<T>() where T : Component { return _gameObject.GetComponent<T>(); }
-		public void SendMessage(string methodName) { _gameObject.SendMessage(methodName); }
 	}
 
 	public class Transform : Component

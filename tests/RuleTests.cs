@@ -373,7 +373,9 @@ public class CouponRepliesTest : Play
 		Boot();
 		Assert.Equal(7000, User.TotalScore);
 		Assert.Equal(250, User.BestScore);
+		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:1");
 		_coupon("TOTAL123");
+		Environment.SetEnvironmentVariable("http_proxy", null);
 		Assert.Contains("[device] AndroidMessageBox(네트워크 에러가 발생했습니다.)", Output);
 		Assert.True(GameObject.Find("Camera").GetComponent<UICamera>().useTouch);
 	}
