@@ -369,7 +369,7 @@ public class Scene
 			UILabel label = go.GetComponent<UILabel>();
 			if (label != null && label.enabled && !string.IsNullOrEmpty(label.text)) lines.Add("  " + go.name + ": " + label.text);
 		}
-		if (panels["GameUI"].activeInHierarchy && gameMgr.isGameStart || panels["GameUI"].activeInHierarchy && gameMgr.isActiveTutorial)
+		if (panels["GameUI"].activeInHierarchy)
 			lines.Add("  stairs ahead: " + StairsAhead(8));
 		return string.Join(Environment.NewLine, lines);
 	}
