@@ -439,8 +439,8 @@ namespace UnityEngine
 	// The device: each call to the game's Android side prints its method and arguments.
 	public class AndroidJavaObject : IDisposable
 	{
-		readonly string _className;
-		public AndroidJavaObject(string className, params object[] args) { _className = className; }
+		internal readonly string className;
+		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
 
 		public void Call(string methodName, params object[] args)
 		{
@@ -452,9 +452,8 @@ namespace UnityEngine
 
 	public class AndroidJavaClass : AndroidJavaObject
 	{
-		readonly string _name;
-		public AndroidJavaClass(string className) : base(className) { _name = className; }
-		public T GetStatic<T>(string fieldName) { return (T)(object)new AndroidJavaObject(_name + "." + fieldName); }
+		public AndroidJavaClass(string className) : base(className) { }
+		public T GetStatic<T>(string fieldName) { return (T)(object)new AndroidJavaObject(className + "." + fieldName); }
 	}
 
 	// The Unity player's part: the scene, the frame loop, the keys and the typed text.
