@@ -252,6 +252,7 @@ public class MapShopTest : Play
 		Boot();
 		Assert.Equal(GameData.MAP_ID.MAP_JUNGLE, User.selectedMapID);
 		Assert.True(User.mapDictionary[GameData.MAP_ID.MAP_JUNGLE]);
+		Assert.Equal("bg_map_jungle", GameObject.Find("Background").GetComponent<tk2dSprite>().spriteName);
 	}
 }
 
@@ -387,14 +388,16 @@ public class IosStartTest : Play
 	[Fact]
 	public void On_an_iPhone_the_save_comes_through_Easy_Save()
 	{
+		TnkAd.Plugin.Instance.publishState = 1;
+		TnkAd.Plugin.Instance.point = 400;
 		Boot(true);
 		Assert.True(ES2.Exists("coinCount"));
-		Assert.Equal(100, User.coinCount);
-		ES2.Save<int>(777, "coinCount");
-		ES2.Save<GameData.CHAR_ID>(GameData.CHAR_ID.CHAR_BOXER, "character");
+		Assert.Equal(500, User.coinCount);
+		Do("onPetShopButtonTouch", "onPetShopRightButtonTouch", "onPetShopRightButtonTouch", "onPetSelectButtonTouch", "onPetBuyButton");
+		Assert.Equal(200, User.coinCount);
 		Boot(true);
-		Assert.Equal(777, User.coinCount);
-		Assert.Equal("777", Label("main_coin"));
-		Assert.Equal(GameData.CHAR_ID.CHAR_BOXER, Data.SelectCharacter);
+		Assert.Equal(200, User.coinCount);
+		Assert.Equal("200", Label("main_coin"));
+		Assert.True(User.getPetInfo(GameData.PET_ID.PET_CAT).isGet);
 	}
 }

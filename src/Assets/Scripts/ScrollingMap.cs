@@ -10,6 +10,11 @@ public class ScrollingMap : MonoBehaviour
 		_startPosition = transform.position;
 	}
 
+	void Start()
+	{
+		initScrollingMap(Singleton<GameData>.Instance.SelectMap);
+	}
+
 	// 맵 배경 설정
 	public void initScrollingMap(GameData.MAP_ID mapID)
 	{

@@ -54,27 +54,34 @@ public class UserData : Singleton<UserData>
 		Singleton<SaveData>.Instance.updateSaveData();
 	}
 
-	public void updateCoinCount() { _save(SaveData.SAVE_DATA.COIN_COUNT, coinCount.ToString()); }
-	public void updateCoinIncentive() { _save(SaveData.SAVE_DATA.COIN_INCENTIVE, coinIncentive.ToString()); }
-	public void updateTotalScore() { _save(SaveData.SAVE_DATA.TOTAL_SCORE, TotalScore.ToString()); }
-	public void updateBestScore() { _save(SaveData.SAVE_DATA.BEST_SCORE, BestScore.ToString()); }
+	// 아이폰은 InitData_ios 가 Easy Save 에서 읽는다
+	void _saveIos(int data, string key) { if (Application.platform == RuntimePlatform.IPhonePlayer) ES2.Save<Int32>(data, key); }
+	void _saveIos<K, V>(Dictionary<K, V> data, string key) { if (Application.platform == RuntimePlatform.IPhonePlayer) ES2.Save<K, V>(data, key); }
+
+	public void updateCoinCount() { _save(SaveData.SAVE_DATA.COIN_COUNT, coinCount.ToString()); _saveIos(coinCount, "coinCount"); }
+	public void updateCoinIncentive() { _save(SaveData.SAVE_DATA.COIN_INCENTIVE, coinIncentive.ToString()); _saveIos(coinIncentive, "coinIncentive"); }
+	public void updateTotalScore() { _save(SaveData.SAVE_DATA.TOTAL_SCORE, TotalScore.ToString()); _saveIos(TotalScore, "totalScore"); }
+	public void updateBestScore() { _save(SaveData.SAVE_DATA.BEST_SCORE, BestScore.ToString()); _saveIos(BestScore, "bestScore"); }
 
 	public void updateCharUnlock(GameData.CHAR_ID charID)
 	{
 		charDictionary[charID] = true;
 		_save(SaveData.SAVE_DATA.USER_CHARACTER, Singleton<SaveData>.Instance.getDictionaryToString(charDictionary));
+		_saveIos(charDictionary, "UserCharacter");
 	}
 
 	public void updateMapUnlock(GameData.MAP_ID mapID)
 	{
 		mapDictionary[mapID] = true;
 		_save(SaveData.SAVE_DATA.USER_MAP, Singleton<SaveData>.Instance.getDictionaryToString(mapDictionary));
+		_saveIos(mapDictionary, "MapInfo");
 	}
 
 	public void updateIconNew(GameData.ICON_ID iconID)
 	{
 		iconDictionary[iconID] = true;
 		_save(SaveData.SAVE_DATA.ICON_NEW, Singleton<SaveData>.Instance.getDictionaryToString(iconDictionary));
+		_saveIos(iconDictionary, "IconNew");
 	}
 
 	// 펫 구매 - 가격만큼 코인 차감
@@ -98,6 +105,7 @@ public class UserData : Singleton<UserData>
 	{
 		petDictionary[petID] = "1/" + count;
 		_save(SaveData.SAVE_DATA.USER_PET, Singleton<SaveData>.Instance.getDictionaryToString(petDictionary));
+		_saveIos(petDictionary, "PetInfo");
 	}
 
 	// 진화 단계를 넘을 때마다 레벨 1 증가 (GameMgr.selectedPet 과 같은 계산)
