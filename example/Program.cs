@@ -33,7 +33,9 @@ public static class Program
 				if (!Runtime.Type(words.Length > 1 ? words[1] : string.Empty)) return false;
 				break;
 			case "wait":
-				Runtime.Seconds(float.Parse(words[1], CultureInfo.InvariantCulture));
+				float seconds;
+				if (words.Length < 2 || !float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) return false;
+				Runtime.Seconds(seconds);
 				return true;
 			default:
 				if (!words[0].StartsWith("on")) return false;
@@ -50,7 +52,7 @@ public static class Program
 		bool ios = false;
 		for (int i = 0; i < args.Length; i++)
 		{
-			if (args[i] == "--save") save = args[++i];
+			if (args[i] == "--save" && i + 1 < args.Length) save = args[++i];
 			else if (args[i] == "--ios") ios = true;
 		}
 		Start(save, ios);

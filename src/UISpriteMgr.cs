@@ -363,6 +363,9 @@ class UISpriteMgr : MonoBehaviour
 
 			if(Singleton<GameData>.Instance.nVideoCount >= 0)
 				Singleton<GameData>.Instance.nVideoCount++;
+
+			Singleton<UserData>.Instance.PlayCount ++;
+			Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.PLAY_COUNT,Singleton<UserData>.Instance.PlayCount.ToString());
 		}
 
 		if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().isActiveTutorial == true) {
@@ -391,9 +394,6 @@ class UISpriteMgr : MonoBehaviour
 		}
 		
 		
-		Singleton<UserData>.Instance.PlayCount ++;
-		Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.PLAY_COUNT,Singleton<UserData>.Instance.PlayCount.ToString());
-
 		Singleton<SaveData>.Instance.updateSaveData();
 
 		GameObject.Find ("ScoreNew").GetComponent<UISprite> ().enabled = false;

@@ -19,6 +19,8 @@ public class StartTest : Play
 		Assert.Equal(17, Data.PetPath.Count);
 		Assert.Equal(LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN, Singleton<LanguageMgr>.Instance.LanguageType);
 		Assert.Contains("[tnk] show ad of tnkhandler_popup", Output);
+		Assert.False(Program.Play(scene, "wait"));
+		Assert.False(Program.Play(scene, "wait soon"));
 	}
 }
 
@@ -270,6 +272,8 @@ public class ModeSelectTest : Play
 		Assert.True(Shown("MainUI"));
 		Boot();
 		Assert.Equal(GameData.MODE_ID.TIME_ATTACK, User.selectedModeID);
+		Do("onHardButtonTouch");
+		Assert.True(scene.gameMgrObject.GetComponent<GameMgr>().HardButtonOn.activeSelf);
 	}
 }
 

@@ -42,7 +42,11 @@ public class RequestServer : Singleton<RequestServer> {
 			// 복호화
 			string resData = string.Empty;
 			if(www.error == null) {
-				resData = decript(www.text);
+				try {
+					resData = decript(www.text);
+				} catch(FormatException) {
+					resData = string.Empty;
+				}
 			}
 
 			OnHttpRequest( id, resData );
@@ -124,7 +128,7 @@ public class RequestServer : Singleton<RequestServer> {
 				// 만들어둔 MemoryStream 을 버퍼로 사용하고 이를 이용해 CryptoStream 생성.
 				using(CryptoStream csDecrypt = new CryptoStream(msDecrypt, rijAlg.CreateDecryptor(Keybytes, IVbytes), CryptoStreamMode.Read)) {
 					using(StreamReader srDecrypt = new StreamReader(csDecrypt)) {
-						Decrypt = srDecrypt.ReadLine();
+						Decrypt = srDecrypt.ReadToEnd().TrimEnd('\0');
 					}
 				}
 			}

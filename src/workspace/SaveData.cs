@@ -61,6 +61,24 @@ public class SaveData : Singleton<SaveData> {
 		public string data;
 		
 	}
+
+	// 저장 데이터의 Dictionary와 그 부품 타입만 BinaryFormatter가 만들도록 한다.
+	public class DictionaryBinder : System.Runtime.Serialization.SerializationBinder {
+
+		static readonly Type[] dictionaries = { typeof(Dictionary<SAVE_DATA,string>), typeof(Dictionary<GameData.ICON_ID,bool>), typeof(Dictionary<GameData.PET_ID,string>),
+			typeof(Dictionary<GameData.CHAR_ID,bool>), typeof(Dictionary<GameData.CHAR_CONDITION,int>), typeof(Dictionary<GameData.MAP_ID,bool>) };
+
+		public override Type BindToType(string assemblyName, string typeName) {
+			Type type = Type.GetType(typeName + ", " + assemblyName);
+			foreach(Type dictionary in dictionaries) {
+				Type[] args = dictionary.GetGenericArguments();
+				Type pair = typeof(KeyValuePair<,>).MakeGenericType(args);
+				if(type == dictionary || type == pair || type == pair.MakeArrayType() || type == args[0] || typeof(IEqualityComparer<>).MakeGenericType(args[0]).IsAssignableFrom(type))
+					return type;
+			}
+			throw new System.Runtime.Serialization.SerializationException("Not a save data type: " + typeName);
+		}
+	}
 	
 	// Use this for initialization
 	void Start () {
@@ -125,7 +143,7 @@ public class SaveData : Singleton<SaveData> {
 
 		string str = PlayerPrefs.GetString("saveDatas");
 		if(!string.IsNullOrEmpty(str)) {
-			BinaryFormatter binaryFormatter = new BinaryFormatter();
+			BinaryFormatter binaryFormatter = new BinaryFormatter { Binder = new DictionaryBinder() };
 			MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(str));
 			saveDatas = (Dictionary<SAVE_DATA,string>)binaryFormatter.Deserialize(memoryStream);
 			

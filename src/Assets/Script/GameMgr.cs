@@ -190,7 +190,7 @@ public class GameMgr : MonoBehaviour
 		}
 		set
 		{
-			_isActiveScoreNew = value;
+			_isActiveTutorial = value;
 		}
 	}
 
@@ -1669,6 +1669,7 @@ public class GameMgr : MonoBehaviour
 
 	void onHardButtonTouch()
 	{
+		Singleton<UserData>.Instance.gameMode = GameData.MODE_ID.TIME_ATTACK;
 		updateGameModeButton();
 		Destroy(Stage);
 		Stage = Instantiate(StagePrefab) as GameObject;

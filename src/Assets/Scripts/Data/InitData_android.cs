@@ -101,7 +101,7 @@ public class InitData_android : Singleton<InitData_android>
             String strIconNew = Singleton<SaveData>.Instance.getData(SaveData.SAVE_DATA.ICON_NEW);
             if (strIconNew != String.Empty)
             {
-                BinaryFormatter bf = new BinaryFormatter();
+                BinaryFormatter bf = new BinaryFormatter { Binder = new SaveData.DictionaryBinder() };
                 MemoryStream memStream = new MemoryStream(Convert.FromBase64String(strIconNew));
                 userData.iconDictionary = (Dictionary<GameData.ICON_ID, bool>)bf.Deserialize(memStream);
             }
@@ -118,7 +118,7 @@ public class InitData_android : Singleton<InitData_android>
             String strUserPet = Singleton<SaveData>.Instance.getData(SaveData.SAVE_DATA.USER_PET);
             if (strUserPet != String.Empty)
             {
-                BinaryFormatter bf = new BinaryFormatter();
+                BinaryFormatter bf = new BinaryFormatter { Binder = new SaveData.DictionaryBinder() };
                 MemoryStream memStream = new MemoryStream(Convert.FromBase64String(strUserPet));
                 userData.petDictionary = (Dictionary<GameData.PET_ID, String>)bf.Deserialize(memStream);
             }
@@ -142,7 +142,7 @@ public class InitData_android : Singleton<InitData_android>
             String strUserChar = Singleton<SaveData>.Instance.getData(SaveData.SAVE_DATA.USER_CHARACTER);
             if (strUserChar != String.Empty)
             {
-                BinaryFormatter bf = new BinaryFormatter();
+                BinaryFormatter bf = new BinaryFormatter { Binder = new SaveData.DictionaryBinder() };
                 MemoryStream memStream = new MemoryStream(Convert.FromBase64String(strUserChar));
                 userData.charDictionary = (Dictionary<GameData.CHAR_ID, bool>)bf.Deserialize(memStream);
             }
@@ -165,7 +165,7 @@ public class InitData_android : Singleton<InitData_android>
             String strCond = Singleton<SaveData>.Instance.getData(SaveData.SAVE_DATA.CONDITION);
             if (strCond != String.Empty)
             {
-                BinaryFormatter bf = new BinaryFormatter();
+                BinaryFormatter bf = new BinaryFormatter { Binder = new SaveData.DictionaryBinder() };
                 MemoryStream memStream = new MemoryStream(Convert.FromBase64String(strCond));
                 userData.conditionDictionary = (Dictionary<GameData.CHAR_CONDITION, int>)bf.Deserialize(memStream);
             }
@@ -212,7 +212,7 @@ public class InitData_android : Singleton<InitData_android>
             String strMap = Singleton<SaveData>.Instance.getData(SaveData.SAVE_DATA.USER_MAP);
             if (strMap != String.Empty)
             {
-                BinaryFormatter bf = new BinaryFormatter();
+                BinaryFormatter bf = new BinaryFormatter { Binder = new SaveData.DictionaryBinder() };
                 MemoryStream memStream = new MemoryStream(Convert.FromBase64String(strMap));
                 Singleton<UserData>.Instance.mapDictionary = (Dictionary<GameData.MAP_ID, bool>)bf.Deserialize(memStream);
             }

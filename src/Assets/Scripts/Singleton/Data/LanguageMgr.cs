@@ -631,7 +631,7 @@ public class LanguageMgr : Singleton<LanguageMgr>
 				g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("On m'appelle Première classe car j'ai atteint *points dans Infinite Stairs!");
 				g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("On m'appelle Supérieur car j'ai atteint *points dans Infinite Stairs!");
 				g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("On m'appelle Virtuose car j'ai atteint *points dans Infinite Stairs!");
-				g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("On m'appelle Première classe car j'ai atteint *points dans Infinite Stairs!");
+				g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("On m'appelle Classe mondiale car j'ai atteint *points dans Infinite Stairs!");
 				g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("On m'appelle Pionnier car j'ai atteint *points dans Infinite Stairs!");
 				g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("On m'appelle Superman car j'ai atteint *points dans Infinite Stairs!");
 				g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("On m'appelle Dieu car j'ai atteint *points dans Infinite Stairs!");
@@ -649,7 +649,7 @@ public class LanguageMgr : Singleton<LanguageMgr>
                 g_mapLanguageTimeText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("[200TimeMode]On m'appelle Première classe car j'ai atteint * dans Infinite Stairs!");
                 g_mapLanguageTimeText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("[200TimeMode]On m'appelle Supérieur car j'ai atteint * dans Infinite Stairs!");
                 g_mapLanguageTimeText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("[200TimeMode]On m'appelle Virtuose car j'ai atteint * dans Infinite Stairs!");
-                g_mapLanguageTimeText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("[200TimeMode]On m'appelle Première classe car j'ai atteint * dans Infinite Stairs!");
+                g_mapLanguageTimeText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("[200TimeMode]On m'appelle Classe mondiale car j'ai atteint * dans Infinite Stairs!");
                 g_mapLanguageTimeText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("[200TimeMode]On m'appelle Pionnier car j'ai atteint * dans Infinite Stairs!");
                 g_mapLanguageTimeText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("[200TimeMode]On m'appelle Superman car j'ai atteint * dans Infinite Stairs!");
                 g_mapLanguageTimeText[LANGUAGE_TYPE.LANGUAGE_FRENCH].strRankingName.Add("[200TimeMode]On m'appelle Dieu car j'ai atteint * dans Infinite Stairs!");
@@ -1140,7 +1140,7 @@ public class LanguageMgr : Singleton<LanguageMgr>
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
 					return g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH].strCharacterNamePath = "chinese_sch_name_plumber";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					return g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH].strCharacterNamePath = "chinese_sch_name_plumber";
+					return g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH].strCharacterNamePath = "chinese_tch_name_plumber";
 				else
 					return g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_ENGLISH_US].strCharacterNamePath = "english_name_plumber";
 					
@@ -1152,7 +1152,7 @@ public class LanguageMgr : Singleton<LanguageMgr>
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
 					return g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH].strCharacterNamePath = "chinese_sch_name_sheriff";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					return g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH].strCharacterNamePath = "chinese_sch_name_sheriff";
+					return g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH].strCharacterNamePath = "chinese_tch_name_sheriff";
 				else
 					return g_mapLanguageText[LANGUAGE_TYPE.LANGUAGE_ENGLISH_US].strCharacterNamePath = "english_name_sheriff";
 					
