@@ -56,7 +56,7 @@ public class CouponServer
 
 	public string Answer(string reqdata)
 	{
-		string code = (string)JObject.Parse(_call("decript", reqdata).TrimEnd('\0'))["coupon"];
+		string code = (string)JObject.Parse(_call("decript", reqdata))["coupon"];
 		string json;
 		lock (_used)
 		{
