@@ -41,13 +41,13 @@ class UISpriteMgr : MonoBehaviour
 	public GameObject PopupSound;
 	public GameObject BgmSound;
 
-	public GameObject admopTransfrom1;
-	public GameObject admopTransfrom2;
-	public GameObject admopTransfrom3;
-	public GameObject admopTransfrom4;
-	public GameObject admopTransfrom5;
-	public GameObject admopTransfrom6;
-	public GameObject admopTransfrom7;
+	public GameObject admobTransform1;
+	public GameObject admobTransform2;
+	public GameObject admobTransform3;
+	public GameObject admobTransform4;
+	public GameObject admobTransform5;
+	public GameObject admobTransform6;
+	public GameObject admobTransform7;
 
 	public UISprite unlock_title;
 	public UISprite unlockNameEn;
@@ -140,7 +140,7 @@ class UISpriteMgr : MonoBehaviour
 		}
 	}
 
-	public void RemoveAdMopUpdate()
+	public void RemoveAdMobUpdate()
 	{
 	}
 

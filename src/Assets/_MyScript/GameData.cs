@@ -128,7 +128,7 @@ public class GameData : Singleton<GameData>
     UI_SCENE g_UIScene;
     GameObject g_GameMgr;
     GameObject g_UIMgr;
-    GameObject g_AdMop;
+    GameObject g_AdMob;
 
     int g_nBestScore;
     int g_nScore;
@@ -187,7 +187,7 @@ public class GameData : Singleton<GameData>
 
     public GameObject GameMgr { get { return g_GameMgr; } set { g_GameMgr = value; } }
     public GameObject UIMgr { get { return g_UIMgr; } set { g_UIMgr = value; } }
-    public GameObject AdMop { get { return g_AdMop; } set { g_AdMop = value; } }
+    public GameObject AdMob { get { return g_AdMob; } set { g_AdMob = value; } }
     public UI_SCENE UIScene { get { return g_UIScene; } set { g_UIScene = value; } }
     public float startTime { get => _startTime; set => _startTime = value; }
     public float startTimeUnityAds { get => _startTimeUnityAds; set => _startTimeUnityAds = value; }
