@@ -461,7 +461,7 @@ class UISpriteMgr : MonoBehaviour
 
 		if (Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.TIME_ATTACK) {
 			int bestCount = Singleton<UserData>.Instance.TimeScore;
-			int timeCounnt = (int)(Singleton<GameData>.Instance.timeModeStartTime * 100);
+			int timeCount = (int)(Singleton<GameData>.Instance.timeModeStartTime * 100);
 			
 
 			if(Singleton<GameData>.Instance.timeModeCount > 0)
@@ -480,38 +480,38 @@ class UISpriteMgr : MonoBehaviour
 					TimeFinishSound.audio.Play();
 				}
 
-				int mil = timeCounnt % 100;
-				int min = (timeCounnt / 100) % 60;
-				int hour = (timeCounnt / 100) / 60;
+				int millisecond = timeCount % 100;
+				int second = (timeCount / 100) % 60;
+				int minute = (timeCount / 100) / 60;
 
-				string minStr = min.ToString();
-				if(min < 10)
+				string secondStr = second.ToString();
+				if(second < 10)
 				{
-					minStr = "0" + min;
+					secondStr = "0" + second;
 				}
-				string timeStr = hour.ToString() + ":" + minStr + "." + mil.ToString("00");
+				string timeStr = minute.ToString() + ":" + secondStr + "." + millisecond.ToString("00");
 				ScoreLabel.text = timeStr;
 
-				if(bestCount == 0 || timeCounnt < bestCount)
+				if(bestCount == 0 || timeCount < bestCount)
 				{
-                    Singleton<UserData>.Instance.TimeScore = timeCounnt;
-                    Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.TIME_SCORE, timeCounnt.ToString());
+                    Singleton<UserData>.Instance.TimeScore = timeCount;
+                    Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.TIME_SCORE, timeCount.ToString());
                     bestCount = Singleton<UserData>.Instance.TimeScore;
                     _showPostToWall();
 				}
-                GameCenter.ReportScore(timeCounnt);
+                GameCenter.ReportScore(timeCount);
 
 			}
-			int mil2 = bestCount % 100;
-			int min2 = (bestCount / 100) % 60;
-			int hour2 = (bestCount / 100) / 60;
+			int bestMillisecond = bestCount % 100;
+			int bestSecond = (bestCount / 100) % 60;
+			int bestMinute = (bestCount / 100) / 60;
 			
-			string minStr2 = min2.ToString();
-			if(min2 < 10)
+			string bestSecondStr = bestSecond.ToString();
+			if(bestSecond < 10)
 			{
-				minStr2 = "0" + min2;
+				bestSecondStr = "0" + bestSecond;
 			}
-			string bestTimeStr = hour2.ToString() + ":" + minStr2 + "." + mil2.ToString("00");
+			string bestTimeStr = bestMinute.ToString() + ":" + bestSecondStr + "." + bestMillisecond.ToString("00");
 			BestScoreLabel.text = bestTimeStr;
 		}
 		else

@@ -151,9 +151,9 @@ public class PlayerMove : MonoBehaviour
 	{
 	}
 	
-	void AniEventTrigger(tk2dSpriteAnimator arg1,tk2dSpriteAnimationClip arg2,int arg3)
+	void AniEventTrigger(tk2dSpriteAnimator sprite,tk2dSpriteAnimationClip clip,int frameNum)
 	{
-		if(arg2.frames[arg3].eventInt == 1)
+		if(clip.frames[frameNum].eventInt == 1)
 		{
 			if(Singleton<GameData>.Instance.Sound == true)
 			{
@@ -161,7 +161,7 @@ public class PlayerMove : MonoBehaviour
 			}
 		}
 		//미스 나면 떨어짐
-		if(arg2.frames[arg3].eventInt == 2 && !Singleton<GameData>.Instance.isMiss)
+		if(clip.frames[frameNum].eventInt == 2 && !Singleton<GameData>.Instance.isMiss)
 		{
 			bDrop = true;
 			if(Singleton<GameData>.Instance.Sound == true)

@@ -1818,14 +1818,14 @@ public class GameMgr : MonoBehaviour
 		{
 			hidePetBuyButton();
 		}
-		GameData.PET_ID characterID = Singleton<GameData>.Instance.SelectPet;
-		characterID--;
-		if ((int)characterID < 0)
+		GameData.PET_ID petID = Singleton<GameData>.Instance.SelectPet;
+		petID--;
+		if ((int)petID < 0)
 		{
-			characterID = GameData.PET_ID.PET_NON;
+			petID = GameData.PET_ID.PET_NON;
 		}
-		Singleton<GameData>.Instance.SelectPet = characterID;
-		selectedPet(characterID);
+		Singleton<GameData>.Instance.SelectPet = petID;
+		selectedPet(petID);
 	}
 
 	/// <<Summary>
@@ -1838,14 +1838,14 @@ public class GameMgr : MonoBehaviour
 		{
 			hidePetBuyButton();
 		}
-		GameData.PET_ID characterID = Singleton<GameData>.Instance.SelectPet;
-		characterID++;
-		if (characterID == GameData.PET_ID.PET_MAX)
+		GameData.PET_ID petID = Singleton<GameData>.Instance.SelectPet;
+		petID++;
+		if (petID == GameData.PET_ID.PET_MAX)
 		{
-			characterID = GameData.PET_ID.PET_EMPTY;
+			petID = GameData.PET_ID.PET_EMPTY;
 		}
-		Singleton<GameData>.Instance.SelectPet = characterID;
-		selectedPet(characterID);
+		Singleton<GameData>.Instance.SelectPet = petID;
+		selectedPet(petID);
 	}
 
 	public void selectedPet(GameData.PET_ID petID)
@@ -2099,10 +2099,9 @@ public class GameMgr : MonoBehaviour
 					ShopConditionPanel.transform.localPosition = new Vector3(0 , 0 , 0);
 					for(int i=0; i<7; ++i)
 					{
-						string CharName;
-						CharName = "buy_condition";
-						GameObject.Find(CharName + (i + 1) + "_on").GetComponent<UISprite>().enabled = false;
-						GameObject.Find(CharName + (i + 1) + "_off").GetComponent<UISprite>().enabled = false;
+						string name = "buy_condition";
+						GameObject.Find(name + (i + 1) + "_on").GetComponent<UISprite>().enabled = false;
+						GameObject.Find(name + (i + 1) + "_off").GetComponent<UISprite>().enabled = false;
 					}
 
 					int nowData = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_MAGICAN];
@@ -2127,10 +2126,9 @@ public class GameMgr : MonoBehaviour
 					ShopConditionPanel.transform.localPosition = new Vector3(-100 , 0 , 0);
 					for(int i=0; i<7; ++i)
 					{
-						string CharName;
-						CharName = "buy_condition";
-						GameObject.Find(CharName + (i + 1) + "_on").GetComponent<UISprite>().enabled = false;
-						GameObject.Find(CharName + (i + 1) + "_off").GetComponent<UISprite>().enabled = false;
+						string name = "buy_condition";
+						GameObject.Find(name + (i + 1) + "_on").GetComponent<UISprite>().enabled = false;
+						GameObject.Find(name + (i + 1) + "_off").GetComponent<UISprite>().enabled = false;
 					}
 
 					int nowData = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_KUNGFU];
@@ -2464,17 +2462,17 @@ public class GameMgr : MonoBehaviour
 			ud.lateWeek = strWeek;
 			ud.lateYear = nYear;
 			
-			foreach (GameData.MAP_ID pet_iter in System.Enum.GetValues(typeof(GameData.MAP_ID)))
+			foreach (GameData.MAP_ID mapID in System.Enum.GetValues(typeof(GameData.MAP_ID)))
 			{
-				if(!ud.mapDictionary.ContainsKey(pet_iter))
+				if(!ud.mapDictionary.ContainsKey(mapID))
 				{
-					if(pet_iter == GameData.MAP_ID.MAP_CITY)
+					if(mapID == GameData.MAP_ID.MAP_CITY)
 					{
-						ud.mapDictionary[pet_iter] = true;
+						ud.mapDictionary[mapID] = true;
 					}
 					else
 					{
-						ud.mapDictionary[pet_iter] = false;
+						ud.mapDictionary[mapID] = false;
 					}
 				}
 			}

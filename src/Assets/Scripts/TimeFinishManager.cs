@@ -20,12 +20,12 @@ public class TimeFinishManager : MonoBehaviour
     }
     
     //애니메이션 이벤트
-    private void AniEventTrigger(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2, int arg3) {
-        if (arg2.frames[arg3].eventInt ==1) {
+    private void AniEventTrigger(tk2dSpriteAnimator sprite, tk2dSpriteAnimationClip clip, int frameNum) {
+        if (clip.frames[frameNum].eventInt ==1) {
             if(Singleton<GameData>.Instance.Sound) {
               audio.PlayOneShot(soundFinish);   
             }
-        } else if (arg2.frames[arg3].eventInt ==2) {
+        } else if (clip.frames[frameNum].eventInt ==2) {
             if(Singleton<GameData>.Instance.Sound) {
               audio.PlayOneShot(soundFinish);   
             }

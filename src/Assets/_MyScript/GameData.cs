@@ -116,7 +116,7 @@ public class GameData : Singleton<GameData>
     bool g_bSound;
     bool g_bPause;
     bool g_bSwap;
-    bool g_bFiled;
+    bool g_bFailed;
     bool g_bMiss;
     bool g_bGamePlay;
 
@@ -174,7 +174,7 @@ public class GameData : Singleton<GameData>
     public bool Sound { get { return g_bSound; } set { g_bSound = value; } }
 
     public bool Swap { get { return g_bSwap; } set { g_bSwap = value; } }
-    public bool Failed { get { return g_bFiled; } set { g_bFiled = value; } }
+    public bool Failed { get { return g_bFailed; } set { g_bFailed = value; } }
 
     public bool isMiss { get { return g_bMiss; } set { g_bMiss = value; } }
     public float Guage { get { return g_fGuage; } set { g_fGuage = value; } }
@@ -273,7 +273,7 @@ public class GameData : Singleton<GameData>
 
         g_UIScene = UI_SCENE.UI_START;
         g_bChangeUI = true;
-        g_bFiled = false;
+        g_bFailed = false;
 
         g_fGuage = 0.5f;
         g_bGamePlay = false;

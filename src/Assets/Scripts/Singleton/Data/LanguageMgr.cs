@@ -771,335 +771,335 @@ public class LanguageMgr : Singleton<LanguageMgr>
 	
 	public string MapLanguageName(GameData.MAP_ID mapID)
 	{
-		string manName = string.Empty;
+		string mapName = string.Empty;
 
 		switch(mapID)
 		{
 			case GameData.MAP_ID.MAP_CITY:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_city";
+					mapName = "korean_name_city";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_city";
+					mapName = "japanese_name_city";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_city";
+					mapName = "chinese_sch_name_city";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_city";
+					mapName = "chinese_tch_name_city";
 				else
-					manName = "english_name_city";
+					mapName = "english_name_city";
 				break;
 
 			case GameData.MAP_ID.MAP_JUNGLE:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_jungle";
+					mapName = "korean_name_jungle";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_jungle";
+					mapName = "japanese_name_jungle";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_jungle";
+					mapName = "chinese_sch_name_jungle";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_jungle";
+					mapName = "chinese_tch_name_jungle";
 				else
-					manName = "english_name_jungle";
+					mapName = "english_name_jungle";
 				break;
 
 			case GameData.MAP_ID.MAP_SPACECITY:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_spacecity";
+					mapName = "korean_name_spacecity";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_spacecity";
+					mapName = "japanese_name_spacecity";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_spacecity";
+					mapName = "chinese_sch_name_spacecity";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_spacecity";
+					mapName = "chinese_tch_name_spacecity";
 				else
-					manName = "english_name_spacecity";
+					mapName = "english_name_spacecity";
 				break;
 	
 			case GameData.MAP_ID.MAP_TOWER:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_tower";
+					mapName = "korean_name_tower";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_tower";
+					mapName = "japanese_name_tower";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_tower";
+					mapName = "chinese_sch_name_tower";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_tower";
+					mapName = "chinese_tch_name_tower";
 				else
-					manName = "english_name_tower";
+					mapName = "english_name_tower";
 				break;
 
 			case GameData.MAP_ID.MAP_TREE:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_beanstalk";
+					mapName = "korean_name_beanstalk";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_beanstalk";
+					mapName = "japanese_name_beanstalk";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_beanstalk";
+					mapName = "chinese_sch_name_beanstalk";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_beanstalk";
+					mapName = "chinese_tch_name_beanstalk";
 				else
-					manName = "english_name_beanstalk";
+					mapName = "english_name_beanstalk";
 				break;
 		}
 
-		return manName;
+		return mapName;
 	}
 	
 	
 	public string PetLanguageName(GameData.PET_ID petID)
 	{
-		string manName = string.Empty;
+		string petName = string.Empty;
 
 		switch(petID)
 		{
 			case GameData.PET_ID.PET_DOG:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_dog";
+					petName = "korean_name_dog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_dog";
+					petName = "japanese_name_dog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_dog";
+					petName = "chinese_sch_name_dog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_dog";
+					petName = "chinese_tch_name_dog";
 				else
-					manName = "english_name_dog";
+					petName = "english_name_dog";
 				break;
 
 			case GameData.PET_ID.PET_GORILLA:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_gorilla";
+					petName = "korean_name_gorilla";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_gorilla";
+					petName = "japanese_name_gorilla";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_gorilla";
+					petName = "chinese_sch_name_gorilla";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_gorilla";
+					petName = "chinese_tch_name_gorilla";
 				else
-					manName = "english_name_gorilla";
+					petName = "english_name_gorilla";
 				break;
 
 			case GameData.PET_ID.PET_FLOWER:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_flower";
+					petName = "korean_name_flower";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_flower";
+					petName = "japanese_name_flower";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_flower";
+					petName = "chinese_sch_name_flower";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_flower";
+					petName = "chinese_tch_name_flower";
 				else
-					manName = "english_name_flower";
+					petName = "english_name_flower";
 				break;
 	
 			case GameData.PET_ID.PET_CAT:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_cat";
+					petName = "korean_name_cat";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_cat";
+					petName = "japanese_name_cat";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_cat";
+					petName = "chinese_sch_name_cat";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_cat";
+					petName = "chinese_tch_name_cat";
 				else
-					manName = "english_name_cat";
+					petName = "english_name_cat";
 				break;
 
 			case GameData.PET_ID.PET_PIG:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_pig";
+					petName = "korean_name_pig";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_pig";
+					petName = "japanese_name_pig";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_pig";
+					petName = "chinese_sch_name_pig";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_pig";
+					petName = "chinese_tch_name_pig";
 				else
-					manName = "english_name_pig";
+					petName = "english_name_pig";
 				break;
 
 			case GameData.PET_ID.PET_PENGUIN:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_penguin";
+					petName = "korean_name_penguin";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_penguin";
+					petName = "japanese_name_penguin";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_penguin";
+					petName = "chinese_sch_name_penguin";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_penguin";
+					petName = "chinese_tch_name_penguin";
 				else
-					manName = "english_name_penguin";
+					petName = "english_name_penguin";
 				break;
 	
 			case GameData.PET_ID.PET_SNAIL:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_snail";
+					petName = "korean_name_snail";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_snail";
+					petName = "japanese_name_snail";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_snail";
+					petName = "chinese_sch_name_snail";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_snail";
+					petName = "chinese_tch_name_snail";
 				else
-					manName = "english_name_snail";
+					petName = "english_name_snail";
 				break;
 
 			case GameData.PET_ID.PET_PARROT:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_parrot";
+					petName = "korean_name_parrot";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_parrot";
+					petName = "japanese_name_parrot";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_parrot";
+					petName = "chinese_sch_name_parrot";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_parrot";
+					petName = "chinese_tch_name_parrot";
 				else
-					manName = "english_name_parrot";
+					petName = "english_name_parrot";
 				break;
 
 			case GameData.PET_ID.PET_TUNA:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_tuna";
+					petName = "korean_name_tuna";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_tuna";
+					petName = "japanese_name_tuna";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_tuna";
+					petName = "chinese_sch_name_tuna";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_tuna";
+					petName = "chinese_tch_name_tuna";
 				else
-					manName = "english_name_tuna";
+					petName = "english_name_tuna";
 				break;
 	
 			case GameData.PET_ID.PET_RABBIT:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_rabbit";
+					petName = "korean_name_rabbit";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_rabbit";
+					petName = "japanese_name_rabbit";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_rabbit";
+					petName = "chinese_sch_name_rabbit";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_rabbit";
+					petName = "chinese_tch_name_rabbit";
 				else
-					manName = "english_name_rabbit";
+					petName = "english_name_rabbit";
 				break;
 
 			case GameData.PET_ID.PET_DINOSAUR:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_dinosaur";
+					petName = "korean_name_dinosaur";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_dinosaur";
+					petName = "japanese_name_dinosaur";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_dinosaur";
+					petName = "chinese_sch_name_dinosaur";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_dinosaur";
+					petName = "chinese_tch_name_dinosaur";
 				else
-					manName = "english_name_dinosaur";
+					petName = "english_name_dinosaur";
 				break;
 
 			case GameData.PET_ID.PET_ROBOT:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_robot";
+					petName = "korean_name_robot";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_robot";
+					petName = "japanese_name_robot";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_robot";
+					petName = "chinese_sch_name_robot";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_robot";
+					petName = "chinese_tch_name_robot";
 				else
-					manName = "english_name_robot";
+					petName = "english_name_robot";
 				break;
 	
 			case GameData.PET_ID.PET_CHAMELEON:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_chameleon";
+					petName = "korean_name_chameleon";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_chameleon";
+					petName = "japanese_name_chameleon";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_chameleon";
+					petName = "chinese_sch_name_chameleon";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_chameleon";
+					petName = "chinese_tch_name_chameleon";
 				else
-					manName = "english_name_chameleon";
+					petName = "english_name_chameleon";
 				break;
 
 			case GameData.PET_ID.PET_TREE:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_tree";
+					petName = "korean_name_tree";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_tree";
+					petName = "japanese_name_tree";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_tree";
+					petName = "chinese_sch_name_tree";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_tree";
+					petName = "chinese_tch_name_tree";
 				else
-					manName = "english_name_tree";
+					petName = "english_name_tree";
 				break;
 
 			case GameData.PET_ID.PET_KANGAROO:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_kangaroo";
+					petName = "korean_name_kangaroo";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_kangaroo";
+					petName = "japanese_name_kangaroo";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_kangaroo";
+					petName = "chinese_sch_name_kangaroo";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_kangaroo";
+					petName = "chinese_tch_name_kangaroo";
 				else
-					manName = "english_name_kangaroo";
+					petName = "english_name_kangaroo";
 				break;
 	
 			case GameData.PET_ID.PET_SCARECROW:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_scarecrow";
+					petName = "korean_name_scarecrow";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_scarecrow";
+					petName = "japanese_name_scarecrow";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_scarecrow";
+					petName = "chinese_sch_name_scarecrow";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_scarecrow";
+					petName = "chinese_tch_name_scarecrow";
 				else
-					manName = "english_name_scarecrow";
+					petName = "english_name_scarecrow";
 				break;
 
 			case GameData.PET_ID.PET_FROG:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_frog";
+					petName = "korean_name_frog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_frog";
+					petName = "japanese_name_frog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_frog";
+					petName = "chinese_sch_name_frog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_frog";
+					petName = "chinese_tch_name_frog";
 				else
-					manName = "english_name_frog";
+					petName = "english_name_frog";
 				break;
 				
 			case GameData.PET_ID.PET_EMPTY:
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_none";
+					petName = "korean_name_none";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_none";
+					petName = "japanese_name_none";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_none";
+					petName = "chinese_sch_name_none";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_none";
+					petName = "chinese_tch_name_none";
 				else
-					manName = "english_name_none";
+					petName = "english_name_none";
 				break;
 				
 			default :
 				if(LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
-					manName = "korean_name_dog";
+					petName = "korean_name_dog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_JAPANESE)
-					manName = "japanese_name_dog";
+					petName = "japanese_name_dog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_SCH)
-					manName = "chinese_sch_name_dog";
+					petName = "chinese_sch_name_dog";
 				else if(LanguageType == LANGUAGE_TYPE.LANGUAGE_CHINESE_TCH)
-					manName = "chinese_tch_name_dog";
+					petName = "chinese_tch_name_dog";
 				else
-					manName = "english_name_dog";
+					petName = "english_name_dog";
 				break;
 		}
 
-		return manName;
+		return petName;
 	}
 	
 	public string LanguageLock(string selectName)
