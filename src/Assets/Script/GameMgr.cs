@@ -298,7 +298,7 @@ public class GameMgr : MonoBehaviour
 
 		Singleton<GameData>.Instance.BestScore = Singleton<UserData>.Instance.BestScore;
 
-		if ((int)Singleton<UserData>.Instance.selectedPetID == 0)
+		if (Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY)
 		{
 			Pet.transform.renderer.enabled = false;
 		}
@@ -1359,7 +1359,7 @@ public class GameMgr : MonoBehaviour
 		}
 		GameData.MAP_ID mapID = Singleton<GameData>.Instance.SelectMap;
 		mapID++;
-		if ((int)mapID >= 5)
+		if (mapID >= GameData.MAP_ID.MAP_BONUS)
 		{
 			mapID = GameData.MAP_ID.MAP_CITY;
 		}
@@ -1526,7 +1526,7 @@ public class GameMgr : MonoBehaviour
 			Singleton<UserData>.Instance.selectedPetID = Singleton<GameData>.Instance.SelectPet;
 			Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.SELECTED_PET, Convert.ToInt32(Singleton<UserData>.Instance.selectedPetID).ToString());
 			Singleton<SaveData>.Instance.updateSaveData();
-			if ((int)Singleton<UserData>.Instance.selectedPetID != 0)
+			if (Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_EMPTY)
 			{
 				audio.PlayOneShot(PetSound());
 			}

@@ -150,7 +150,7 @@ public class InitData_android : Singleton<InitData_android>
             {
                 if (!userData.charDictionary.ContainsKey(eId))
                 {
-                    if (eId == 0)
+                    if (eId == GameData.CHAR_ID.CHAR_SALESMAN)
                     {
                         userData.charDictionary[eId] = true;
                     }
@@ -271,7 +271,7 @@ public class InitData_android : Singleton<InitData_android>
         {
             if (!userData.mapDictionary.ContainsKey(eId))
             {
-                if (eId == 0)
+                if (eId == GameData.MAP_ID.MAP_CITY)
                 {
                     userData.mapDictionary[eId] = true;
                 }
@@ -391,7 +391,7 @@ public class InitData_android : Singleton<InitData_android>
         {
             if (eId == GameData.CHAR_ID.CHAR_NON) continue;
             if (eId == GameData.CHAR_ID.CHAR_MAX) continue;
-            if (eId == 0)
+            if (eId == GameData.CHAR_ID.CHAR_SALESMAN)
             {
                 Singleton<UserData>.Instance.charDictionary[eId] = true;
             }

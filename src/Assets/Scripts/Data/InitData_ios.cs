@@ -108,7 +108,7 @@ public class InitData_ios : Singleton<InitData_ios>
                 if (eId == GameData.CHAR_ID.CHAR_NON) continue;
                 if (eId == GameData.CHAR_ID.CHAR_MAX) continue;
 
-                if (eId == 0)
+                if (eId == GameData.CHAR_ID.CHAR_SALESMAN)
                 {
                     userData.charDictionary[eId] = true;
                 }
@@ -246,7 +246,7 @@ public class InitData_ios : Singleton<InitData_ios>
         {
             if (!userData.mapDictionary.ContainsKey(eId))
             {
-                if (eId == 0)
+                if (eId == GameData.MAP_ID.MAP_CITY)
                 {
                     userData.mapDictionary[eId] = true;
                 }
