@@ -849,33 +849,31 @@ class UISpriteMgr : MonoBehaviour
 		unlockNameEn.enabled = false;
 		
 		
-		for ( GameData.CHAR_ID charID = GameData.CHAR_ID.CHAR_CHEERLEADER; (int)charID < (int)GameData.CHAR_ID.CHAR_MAX; charID++) {
+		for ( GameData.CHAR_ID charID = GameData.CHAR_ID.CHAR_CHEERLEADER; charID < GameData.CHAR_ID.CHAR_MAX; charID++) {
 			
 			if (charID == GameData.CHAR_ID.CHAR_NON) {
 				break;
 			}
 			
-			GameData.CHAR_ID newCharacter = (GameData.CHAR_ID)charID;
-			
-			if (Singleton<GameData>.Instance.getIsUnlockCharacter (newCharacter)) {
+			if (Singleton<GameData>.Instance.getIsUnlockCharacter (charID)) {
 				
-				if (!Singleton<UserData>.Instance.charDictionary [newCharacter]) {
+				if (!Singleton<UserData>.Instance.charDictionary [charID]) {
 					
-					Singleton<UserData>.Instance.updateCharUnlock (newCharacter);
+					Singleton<UserData>.Instance.updateCharUnlock (charID);
 					
 					Popup.SetActive (true);
 					
 					UnLookCharacterPopup.GetComponent<TweenScale> ().PlayForward ();
 
-					if((int)newCharacter < (int)GameData.CHAR_ID.CHAR_KNIGHT)
+					if(charID < GameData.CHAR_ID.CHAR_KNIGHT)
 					{
 						unlockPopupCharacter1.SetActive(true);
-						unlockPopupCharacter1.GetComponent<tk2dSprite>().SetSprite(Singleton<GameData>.Instance.CharacterPath [newCharacter].charPopup);
+						unlockPopupCharacter1.GetComponent<tk2dSprite>().SetSprite(Singleton<GameData>.Instance.CharacterPath [charID].charPopup);
 					}
 					else
 					{
 						unlockPopupCharacter2.SetActive(true);
-						unlockPopupCharacter2.GetComponent<tk2dSprite>().SetSprite(Singleton<GameData>.Instance.CharacterPath [newCharacter].charPopup);
+						unlockPopupCharacter2.GetComponent<tk2dSprite>().SetSprite(Singleton<GameData>.Instance.CharacterPath [charID].charPopup);
 					}
 					
 					if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN ||
@@ -884,12 +882,12 @@ class UISpriteMgr : MonoBehaviour
 					   Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_JAPANESE)
 					{
 						unlockName.enabled = true;
-						unlockName.spriteName = Singleton<LanguageMgr>.Instance.LanguageName(Singleton<GameData>.Instance.CharacterPath [newCharacter].charName);
+						unlockName.spriteName = Singleton<LanguageMgr>.Instance.LanguageName(Singleton<GameData>.Instance.CharacterPath [charID].charName);
 					}
 					else
 					{
 						unlockNameEn.enabled = true;
-						unlockNameEn.spriteName = Singleton<LanguageMgr>.Instance.LanguageName(Singleton<GameData>.Instance.CharacterPath [newCharacter].charName);
+						unlockNameEn.spriteName = Singleton<LanguageMgr>.Instance.LanguageName(Singleton<GameData>.Instance.CharacterPath [charID].charName);
 					}
 					unlock_title.spriteName = Singleton<LanguageMgr>.Instance.LanguageUnLockString();
 					

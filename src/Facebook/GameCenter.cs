@@ -47,17 +47,11 @@ public class GameCenter : MonoBehaviour {
     //리더보드에 표시를 한다.
     public static void ReportScore(int score)
     {
-        string _boardID = string.Empty;
-        
-
         AndroidPluginManager.GetInstance().AndroidPluginSetLeaderboard(score);
     }
 
     public static void ReportTimeScore(int score)
     {
-        string _boardID = string.Empty;
-        
-
         AndroidPluginManager.GetInstance().AndroidPluginSetLeaderboard(score);
     }
 

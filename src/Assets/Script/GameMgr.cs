@@ -931,16 +931,10 @@ public class GameMgr : MonoBehaviour
 	/// <summary>
 	public void onLeftButtonTouch()
 	{
-		bool bTouch = true;
-		if (bTouch)
-		{
-			if (Singleton<UserData>.Instance.bSwap)
-				_upCharacter();
-			else
-				_turnCharacter();
-
-			bTouch = false;
-		}
+		if (Singleton<UserData>.Instance.bSwap)
+			_upCharacter();
+		else
+			_turnCharacter();
 	}
 
 	/// <summary>
@@ -948,17 +942,10 @@ public class GameMgr : MonoBehaviour
 	/// <summary>
 	public void onRightButtonTouch()
 	{
-		bool bTouch = true;
-
-		if (bTouch)
-		{
-			if (Singleton<UserData>.Instance.bSwap)
-				_turnCharacter();
-			else
-				_upCharacter();
-
-			bTouch = false;
-		}
+		if (Singleton<UserData>.Instance.bSwap)
+			_turnCharacter();
+		else
+			_upCharacter();
 	}
 
 	void _scoreEffect()
@@ -1938,7 +1925,7 @@ public class GameMgr : MonoBehaviour
 
 				int maxCount = pet[size];
 				PetEvolutionBg.SetActive (true);
-				float ratio = (float)count / (float)maxCount;
+				float ratio = (float)count / maxCount;
 
 				if(isMaxSize)
 				{
@@ -2277,9 +2264,7 @@ public class GameMgr : MonoBehaviour
 	{
 		if (Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.TIME_ATTACK)
 		{
-			int millisecond = (int)(Singleton<GameData>.Instance.timeModeStartTime * 100);
-
-			int score = millisecond;
+			int score = (int)(Singleton<GameData>.Instance.timeModeStartTime * 100);
 			Medal.GetComponent<UISprite>().spriteName = "medal_non";
 
 			Debug.Log("medal : " + Medal.GetComponent<UISprite>().name);

@@ -323,7 +323,7 @@ public class GameData : Singleton<GameData>
             Singleton<UserData>.Instance.iconDictionary[ICON_ID.INIT_COUNT] = true;
             Debug.Log("CONDITION UPDATE");
 
-            Singleton<SaveData>.Instance.setData(global::SaveData.SAVE_DATA.CONDITION, Singleton<SaveData>.Instance.getDictionaryToString(Singleton<UserData>.Instance.conditionDictionary));
+            Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.CONDITION, Singleton<SaveData>.Instance.getDictionaryToString(Singleton<UserData>.Instance.conditionDictionary));
             Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.ICON_NEW, Singleton<SaveData>.Instance.getDictionaryToString(Singleton<UserData>.Instance.iconDictionary));
             Singleton<SaveData>.Instance.updateSaveData();
 
@@ -336,9 +336,7 @@ public class GameData : Singleton<GameData>
 
     public bool getIsUnlockCharacter(CHAR_ID charID)
     {
-        bool result = false;
-
-        result = getIsUnlockCharacterCondition(charID);
+        bool result = getIsUnlockCharacterCondition(charID);
 
         if (Singleton<UserData>.Instance.charDictionary[charID] == true)
         {
