@@ -45,11 +45,11 @@ public class LanguageMgr : Singleton<LanguageMgr>
 		return result;
 	}
 		
-	public void AppLanguageType(string county)
+	public void AppLanguageType(string languageCode)
 	{
 		LanguageType = LANGUAGE_TYPE.LANGUAGE_ENGLISH_US;
 		
-		switch(county)
+		switch(languageCode)
 		{  
 				case "ko":	
 					LanguageType = LANGUAGE_TYPE.LANGUAGE_KOREAN;
@@ -111,23 +111,23 @@ public class LanguageMgr : Singleton<LanguageMgr>
 		{
 			strRankingText = Singleton<LanguageMgr>.Instance.g_mapLanguageTimeText[LanguageType].strRankingName[nRanking];
 			
-			int countS = score % 100;
-			int countRS = (score / 100) % 60;
-			int countM = ((score / 100) / 60);
+			int millisecond = score % 100;
+			int second = (score / 100) % 60;
+			int minute = ((score / 100) / 60);
 			
-			string countRSString = countRS.ToString();
-			if(countRS < 10)
+			string secondString = second.ToString();
+			if(second < 10)
 			{
-				countRSString = "0" + countRS;		
+				secondString = "0" + second;		
 			}
 			
-			string countSString = countS.ToString();
-			if(countS < 10)
+			string millisecondString = millisecond.ToString();
+			if(millisecond < 10)
 			{
-				countSString = "0" + countSString;		
+				millisecondString = "0" + millisecondString;		
 			}
                         
-            strScore = countM.ToString() + ":" + countRSString + "." + countSString;
+            strScore = minute.ToString() + ":" + secondString + "." + millisecondString;
 		}
 		else
 		{
