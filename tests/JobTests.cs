@@ -183,6 +183,10 @@ public class CharacterShopTest : Play
 		Assert.True(Shown("ShopUI"));
 		Do("onShopLeftButtonTouch");
 		Assert.Equal("comingsoon_non", scene.gameMgr.Player.GetComponent<tk2dSpriteAnimator>().CurrentClip.name);
+		Do("onExitButtonTouch", "onPlayButtonTouch");
+		Climb(1);
+		Assert.Equal(1, Data.StaircaseCount);
+		Do("onPauseButtonTouch", "onHomeButtonTouch", "onShopButtonTouch", "onShopLeftButtonTouch");
 		Do("onShopRightButtonTouch", "onShopRightButtonTouch");
 		Assert.Equal(GameData.CHAR_ID.CHAR_CHEERLEADER, Data.SelectCharacter);
 		Assert.Equal("ui_shop_down_best", Sprite("shopDown").spriteName);

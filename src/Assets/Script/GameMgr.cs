@@ -1607,6 +1607,21 @@ public class GameMgr : MonoBehaviour
 	public void onExitButtonTouch()
 	{
 		Singleton<SaveData>.Instance.updateSaveData();
+		// 상점에서 나가면 선택된 캐릭터, 펫, 맵으로 되돌림
+		if (Singleton<GameData>.Instance.UIScene == GameData.UI_SCENE.UI_SHOP
+				|| Singleton<GameData>.Instance.UIScene == GameData.UI_SCENE.UI_PET_SHOP
+				|| Singleton<GameData>.Instance.UIScene == GameData.UI_SCENE.UI_MAP_SHOP)
+		{
+			Singleton<GameData>.Instance.SelectCharacter = Singleton<UserData>.Instance.selectedCharID;
+			Singleton<GameData>.Instance.SelectPet = Singleton<UserData>.Instance.selectedPetID;
+			Singleton<GameData>.Instance.SelectMap = Singleton<UserData>.Instance.selectedMapID;
+			Player.GetComponent<PlayerMove>().anim.Play(Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].aniIdle);
+			if (Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_EMPTY)
+			{
+				Pet.GetComponent<PetMove>().anim.Play(Singleton<GameData>.Instance.PetPath[Singleton<GameData>.Instance.SelectPet].aniIdle);
+			}
+			changeMap(Singleton<GameData>.Instance.SelectMap);
+		}
 		Singleton<GameData>.Instance.ChangeUI = true;
 		Singleton<GameData>.Instance.UIScene = GameData.UI_SCENE.UI_START;
 	}
