@@ -301,7 +301,7 @@ class UISpriteMgr : MonoBehaviour
 			GameObject.Find ("map_shop_new").GetComponent<UISprite> ().enabled = true;
 		}
 
-		if (Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_NON) {
+		if (Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY) {
 			Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().Pet.transform.renderer.enabled = false;
 		}
 		else

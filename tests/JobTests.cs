@@ -235,6 +235,9 @@ public class PetShopTest : Play
 		Boot();
 		Assert.Equal(GameData.PET_ID.PET_CAT, User.selectedPetID);
 		Assert.True(User.getPetInfo(GameData.PET_ID.PET_CAT).isGet);
+		Do("onPetShopButtonTouch", "onPetShopLeftButtonTouch", "onPetShopLeftButtonTouch", "onPetSelectButtonTouch");
+		Assert.Equal(GameData.PET_ID.PET_EMPTY, User.selectedPetID);
+		Assert.False(scene.gameMgr.Pet.transform.renderer.enabled);
 	}
 }
 
